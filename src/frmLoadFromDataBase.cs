@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace PureFocus850
+{
+    /// <summary>
+    /// Picks a parameter set from the library for each objective. Only the objectives whose
+    /// choice changed are flagged, so LoadFromParameters loads just those.
+    /// </summary>
+    public partial class frmLoadFromDataBase : Form
+    {
+        private Globals _GB;
+        private ComboBox[] objs;
+
+        public frmLoadFromDataBase(Globals GB)
+        {
+            InitializeComponent();
+            _GB = GB;
+            objs = new ComboBox[] { null, cboObj1, cboObj2, cboObj3, cboObj4, cboObj5, cboObj6 };
+        }
+
+        /// <summary>
+        /// Lists the *.txt names, without extension, of the library folder that
+        /// LoadFromParameters reads and of its custom subfolder.
+        /// </summary>
+        private void frmLoadFromDataBase_Load(object sender, EventArgs e)
+        {
+            string path = Path.Combine(".\\Parameters\\", _GB.modeFolderPath);
+            for (int i = 1; i < 7; i++)
+            {
+                foreach (string folder in new string[] { path, Path.Combine(path, "custom") })
+                {
+                    if (!Directory.Exists(folder)) continue;
+                    foreach (string file in Directory.GetFiles(folder, "*.txt"))
+                    {
+                        string name = Path.GetFileNameWithoutExtension(file);
+                        if (!objs[i].Items.Contains(name)) objs[i].Items.Add(name);
+                    }
+                }
+                objs[i].SelectedItem = _GB.objConfigNames[i];
+            }
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            for (int i = 1; i < 7; i++)
+            {
+                string name = objs[i].Text;
+                _GB.objConfigNameUpdate[i] = !name.Equals(_GB.objConfigNames[i]);
+                if (_GB.objConfigNameUpdate[i]) _GB.objConfigNames[i] = name;
+            }
+            _GB.loadParametersFromDataBase();
+            Close();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
