@@ -3,6 +3,7 @@
 set -eu
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+./stubs/build.sh >/dev/null
 if [ -z "${DISPLAY:-}" ]; then
   n=90
   while [ -e /tmp/.X11-unix/X$n ] || [ -e /tmp/.X$n-lock ]; do n=$((n + 1)); done
@@ -12,4 +13,7 @@ if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:$n
   sleep 1
 fi
+# Mono keeps the tests' user settings in this folder: each run starts from the defaults.
+export XDG_DATA_HOME=$(mktemp -d)
+export LD_PRELOAD=$PWD/stubs/bin/libptyioctl.so
 dotnet test tests

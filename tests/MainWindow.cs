@@ -1,3 +1,8 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -6,18 +11,75 @@ using Xunit;
 namespace PureFocus850.Tests
 {
     /// <summary>
-    /// The one main window that all tests share: each Form1 holds commslog.txt open.
+    /// The one main window that all tests share (each Form1 holds commslog.txt open), started
+    /// the program's own way against the controller stand-in, linked as COM9 in the test's
+    /// folder. Its poll worker is stopped after the start so tests run each pass themselves.
     /// </summary>
-    public class MainWindow
+    public class MainWindow : IDisposable
     {
-        public Form1 Main = new Form1();
+        public Form1 Main;
+        /// <summary>
+        /// The global settings Form1_Load left in Globals.
+        /// </summary>
+        public string Started;
+        Process stub;
 
         public MainWindow()
         {
-            Main.mySpeed.setGlobals(Main.GB);
-            Main.myServoLimit.setGlobals(Main.GB);
-            Main.myFlags.setGlobals(Main.GB);
-            Main.myPAD.setGlobals(Main.GB);
+            File.Delete("COM9");
+            stub = Process.Start(new ProcessStartInfo("socat", "PTY,link=COM9,raw,echo=0 \"EXEC:mono Controller.exe\"") { UseShellExecute = false });
+            while (!File.Exists("COM9")) Thread.Sleep(50);
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // As after a first start: the settings of an earlier install are not carried over.
+            Properties.Settings.Default.UPDATESETTINGS = false;
+            Main = new Form1();
+            Ui.Call(Main, "Form1_Load");
+            Globals gb = Main.GB;
+            Started = string.Join("|", gb.driveType + "," + gb.sensorType, gb.ZD, gb.servoSign, gb.UPR, gb.inFocusPeriod,
+                gb.servoLimitEnabled + "," + gb.servoLimitPlus + "," + gb.servoLimitMinus, gb.controllerVersion2);
+            var worker = (BackgroundWorker)typeof(Form1).GetField("PollStatus", Ui.Members).GetValue(Main);
+            worker.ProgressChanged -= (ProgressChangedEventHandler)Delegate.CreateDelegate(typeof(ProgressChangedEventHandler), Main, "PollStatus_ProgressChanged");
+            worker.RunWorkerCompleted -= (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), Main, "PollStatus_RunWorkerCompleted");
+            Main.GB.quitGUI = true;
+            while (worker.IsBusy) { Application.DoEvents(); Thread.Sleep(10); }
+            Main.GB.quitGUI = false;
+        }
+
+        /// <summary>
+        /// One pass of the worker loop, then the GUI update it reports.
+        /// </summary>
+        public void Pass(int times = 1)
+        {
+            for (int i = 0; i < times; i++)
+            {
+                Ui.Call(Main, "AppStateMachine");
+                Ui.Call(Main, "processCommand");
+                Ui.Call(Main, "PollStatus_ProgressChanged", null, null);
+            }
+        }
+
+        /// <summary>
+        /// Runs passes until the condition holds, or fails after about ten seconds.
+        /// </summary>
+        public void PassUntil(Func<bool> done)
+        {
+            for (int i = 0; !done(); i++)
+            {
+                Assert.True(i < 500, "condition not reached");
+                Pass();
+                Thread.Sleep(20);
+            }
+        }
+
+        public string Ask(string cmd)
+        {
+            return Main.myComms.txrx(cmd, false);
+        }
+
+        public void Dispose()
+        {
+            Main.myComms.close();
+            stub.Kill();
         }
     }
 

@@ -13,12 +13,14 @@ namespace PureFocus850.Tests
     /// </summary>
     static class Ui
     {
+        public const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
         /// <summary>
         /// Calls a form's handler, e.g. Call(frm, "btnSet_Click").
         /// </summary>
         public static object Call(object target, string method, params object[] args)
         {
-            MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            MethodInfo m = target.GetType().GetMethod(method, Members);
             try { return m.Invoke(target, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : args); }
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
