@@ -1998,7 +1998,7 @@ namespace PureFocus850
             // Keeps asking until the value parses as an integer.
             do
             {
-                if (InputBox.Show(msg, title, ref s) != System.Windows.Forms.DialogResult.OK) return;
+                if (InputBox.Show(title, msg, ref s) != System.Windows.Forms.DialogResult.OK) return;
                 ok = int.TryParse(s, out newVal);
             } while (ok == false);
             GB.cmdQueue.Enqueue(new cmdAction(Cmd.GENERAL, "UPR," + newVal.ToString()));

@@ -603,6 +603,7 @@ namespace PureFocus850
             this.txtBackground.Size = new System.Drawing.Size(71, 22);
             this.txtBackground.TabIndex = 6;
             this.txtBackground.Text = "0";
+            this.txtBackground.Validating += new System.ComponentModel.CancelEventHandler(this.validate);
             // 
             // btnSetBackZero
             // 
@@ -672,6 +673,7 @@ namespace PureFocus850
             this.txtPinHoleCentre.Size = new System.Drawing.Size(100, 22);
             this.txtPinHoleCentre.TabIndex = 3;
             this.txtPinHoleCentre.Text = "0";
+            this.txtPinHoleCentre.Validating += new System.ComponentModel.CancelEventHandler(this.validate);
             // 
             // GroupBox1
             // 

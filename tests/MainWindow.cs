@@ -71,6 +71,42 @@ namespace PureFocus850.Tests
             }
         }
 
+        /// <summary>
+        /// Passes until Z, or the lens, has stopped, and one more so the window shows it.
+        /// </summary>
+        public void WaitZ()
+        {
+            Pass();
+            PassUntil(() => Ask("$") == "0");
+            Pass();
+        }
+
+        public void WaitLens()
+        {
+            Pass();
+            PassUntil(() => Ask("LENS$") == "0");
+            Pass();
+        }
+
+        public void MoveZ(int z)
+        {
+            Ask("V," + z);
+            WaitZ();
+        }
+
+        /// <summary>
+        /// Each test starts in ABCD mode with no queued commands, and the stand-in as it left
+        /// the factory: Z at 0 below the surface at 2000, servo off, objective 1.
+        /// </summary>
+        public void Reset()
+        {
+            Ui.Drain(Main.GB);
+            Ask("RESET");
+            Main.GB.lastObj = 0;
+            Main.GB.myAppState = Globals.AppState.ENTER_ABCD_MODE;
+            Pass();
+        }
+
         public string Ask(string cmd)
         {
             return Main.myComms.txrx(cmd, false);

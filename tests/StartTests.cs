@@ -15,6 +15,7 @@ namespace PureFocus850.Tests
         {
             this.window = window;
             gb = window.Main.GB;
+            window.Reset();
         }
 
         [Fact]

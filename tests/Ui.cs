@@ -26,6 +26,14 @@ namespace PureFocus850.Tests
         }
 
         /// <summary>
+        /// A field of a form, e.g. Field&lt;Button&gt;(main, "btnObj2").
+        /// </summary>
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, Members).GetValue(target);
+        }
+
+        /// <summary>
         /// Empties the command queue, giving each command as its Cmd name or GENERAL's text.
         /// </summary>
         public static List<string> Drain(Globals gb)

@@ -24,6 +24,7 @@ class Controller
     const int DARK = 30;                  // dark level of a line sensor sample
     const double SPOT_WIDTH = 20;         // spot size on the sensor, in samples
     const int NPOINTS = 1500;
+    const double SETTLE = 0.3;            // seconds a Z move rests at its target
 
     static readonly string[] Factory = {
         "KP,10", "KI,1", "KD,0", "LASER,2000", "TARGET,0", "FOCUSL,500", "FOCUSH,4095", "FOCUSR,0.05",
@@ -43,7 +44,7 @@ class Controller
     static double? lensTarget;
     static Queue<double> moves = new Queue<double>();
     static Stopwatch clock = Stopwatch.StartNew();
-    static double now, servoSince, focusSince = -1, ttif = -1;
+    static double now, settled, servoSince, focusSince = -1, ttif = -1;
     static int[] line = new int[NPOINTS];
     static double A, B, C, D, output;
 
@@ -126,8 +127,10 @@ class Controller
                 z += vz * 10 * h;
             else if (moves.Count > 0)
             {
+                // Each move settles at its target for a moment before the next one starts.
                 z += Math.Max(-zStep, Math.Min(zStep, moves.Peek() - z));
-                if (z == moves.Peek()) moves.Dequeue();
+                if (z != moves.Peek()) settled = now + SETTLE;
+                else if (now >= settled) moves.Dequeue();
             }
             if (lensV != 0)
             {
