@@ -17,7 +17,6 @@ namespace PureFocus850.Tests
         public FormsTests(MainWindow window)
         {
             main = window.Main;
-            main.myPAD.Visible = false;
             Ui.Drain(main.GB);
         }
 
@@ -66,6 +65,7 @@ namespace PureFocus850.Tests
             Assert.Equal("1,200,0", main.myPAD.txtPAD.Text);
             Ui.Call(main.myPAD, "btnSet_Click");
             Assert.Equal(new[] { "PAD,1,200,0" }, Ui.Drain(main.GB));
+            main.myPAD.Visible = false;
         }
 
         [Fact]

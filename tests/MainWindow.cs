@@ -30,6 +30,10 @@ namespace PureFocus850.Tests
             stub = Process.Start(new ProcessStartInfo("socat", "PTY,link=COM9,raw,echo=0 \"EXEC:mono Controller.exe\"") { UseShellExecute = false });
             while (!File.Exists("COM9")) Thread.Sleep(50);
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // Loads every setting's default first: Mono's first Save() writes an empty string for
+            // each setting not yet read.
+            foreach (System.Configuration.SettingsProperty setting in Properties.Settings.Default.Properties)
+                Properties.Settings.Default[setting.Name].ToString();
             // As after a first start: the settings of an earlier install are not carried over.
             Properties.Settings.Default.UPDATESETTINGS = false;
             Main = new Form1();
@@ -102,6 +106,7 @@ namespace PureFocus850.Tests
         {
             Ui.Drain(Main.GB);
             Ask("RESET");
+            Ui.Call(Main, "LoadGlobalSettingsFromController");
             Main.GB.lastObj = 0;
             Main.GB.myAppState = Globals.AppState.ENTER_ABCD_MODE;
             Pass();

@@ -46,6 +46,11 @@ namespace PureFocus850.Tests
         }
 
         /// <summary>
+        /// What the answered dialogs said: a message box's text, else the dialog's title.
+        /// </summary>
+        public static List<string> Seen = new List<string>();
+
+        /// <summary>
         /// Answers the next dialogs in turn, one answer each: "Yes", "No", "OK", "Cancel", or
         /// "OK:text", which first types text into the dialog's box. Returns the thread; Join it.
         /// </summary>
@@ -65,6 +70,8 @@ namespace PureFocus850.Tests
                         if (form != null) button = (Button)Find(form, c => c is Button && c.Text.Replace("&", "") == parts[0]);
                     }
                     if (button == null) return;
+                    FieldInfo text = form.GetType().GetField("msgbox_text", Members);
+                    lock (Seen) Seen.Add(text != null ? (string)text.GetValue(form) : form.Text);
                     form.Invoke(new Action(() =>
                     {
                         if (parts.Length > 1) Find(form, c => c is TextBox).Text = parts[1];
