@@ -99,8 +99,9 @@ namespace PureFocus850.Tests
         }
 
         /// <summary>
-        /// Each test starts in ABCD mode with no queued commands, and the stand-in as it left
-        /// the factory: Z at 0 below the surface at 2000, servo off, objective 1.
+        /// Each test starts as the program does, in ABCD mode with the speeds reloaded, and the
+        /// stand-in as it left the factory: Z at 0 below the surface at 2000, servo off,
+        /// objective 1.
         /// </summary>
         public void Reset()
         {
@@ -108,8 +109,8 @@ namespace PureFocus850.Tests
             Ask("RESET");
             Ui.Call(Main, "LoadGlobalSettingsFromController");
             Main.GB.lastObj = 0;
-            Main.GB.myAppState = Globals.AppState.ENTER_ABCD_MODE;
-            Pass();
+            Main.GB.myAppState = Globals.AppState.START;
+            Pass(2);
         }
 
         public string Ask(string cmd)
