@@ -166,7 +166,7 @@ namespace PureFocus850
             // rbDown
             // 
             this.rbDown.AutoSize = true;
-            this.rbDown.Location = new System.Drawing.Point(80, 277);
+            this.rbDown.Location = new System.Drawing.Point(110, 277);
             this.rbDown.TabIndex = 9;
             this.rbDown.Text = "Down";
             this.rbDown.UseVisualStyleBackColor = true;

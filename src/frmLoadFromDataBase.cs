@@ -46,8 +46,9 @@ namespace PureFocus850
         {
             for (int i = 1; i < 7; i++)
             {
+                // A current name that is not in the library shows no choice: it stays as it is.
                 string name = objs[i].Text;
-                _GB.objConfigNameUpdate[i] = !name.Equals(_GB.objConfigNames[i]);
+                _GB.objConfigNameUpdate[i] = name.Length > 0 && !name.Equals(_GB.objConfigNames[i]);
                 if (_GB.objConfigNameUpdate[i]) _GB.objConfigNames[i] = name;
             }
             _GB.loadParametersFromDataBase();

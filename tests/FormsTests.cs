@@ -94,6 +94,7 @@ namespace PureFocus850.Tests
         {
             var gb = new Globals();
             for (int i = 1; i < 7; i++) gb.objConfigNames[i] = "-default-";
+            gb.objConfigNames[5] = "imported, not in the library";
             System.IO.Directory.CreateDirectory("Parameters/stepper-slice/custom");
             System.IO.File.WriteAllText("Parameters/stepper-slice/custom/oil 60x.txt", "OBJ,1\nEND\n");
             using (var frm = new frmLoadFromDataBase(gb))
