@@ -10,15 +10,9 @@ namespace PureFocus850.Tests
     /// Form1 hands the controller's answers to it.
     /// </summary>
     [Collection("main window")]
-    public class FormsTests
+    public class FormsTests : WindowTest
     {
-        readonly Form1 main;
-
-        public FormsTests(MainWindow window)
-        {
-            main = window.Main;
-            Ui.Drain(main.GB);
-        }
+        public FormsTests(MainWindow window) : base(window) { }
 
         [Fact]
         public void EveryFormWithAResxCanBeCreated()

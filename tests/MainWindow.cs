@@ -125,6 +125,42 @@ namespace PureFocus850.Tests
         }
     }
 
+    /// <summary>
+    /// A test class's hold on the shared window, which is reset before each test.
+    /// </summary>
+    public abstract class WindowTest
+    {
+        protected readonly MainWindow window;
+        protected readonly Form1 main;
+        protected readonly Globals gb;
+
+        protected WindowTest(MainWindow window)
+        {
+            this.window = window;
+            main = window.Main;
+            gb = main.GB;
+            window.Reset();
+        }
+
+        /// <summary>
+        /// Clicks a window's handler on the main window, e.g. Click("btnStepUp_Click").
+        /// </summary>
+        protected void Click(string handler, object sender = null)
+        {
+            Ui.Call(main, handler, sender, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// A new empty folder, as a folder dialog would choose.
+        /// </summary>
+        protected static string Folder()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(path);
+            return path;
+        }
+    }
+
     [CollectionDefinition("main window")]
     public class MainWindowCollection : ICollectionFixture<MainWindow> { }
 }

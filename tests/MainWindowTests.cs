@@ -11,24 +11,9 @@ namespace PureFocus850.Tests
     /// The main window's jobs, each through its handler, the worker's passes and the stand-in.
     /// </summary>
     [Collection("main window")]
-    public class MainWindowTests
+    public class MainWindowTests : WindowTest
     {
-        readonly MainWindow window;
-        readonly Form1 main;
-        readonly Globals gb;
-
-        public MainWindowTests(MainWindow window)
-        {
-            this.window = window;
-            main = window.Main;
-            gb = main.GB;
-            window.Reset();
-        }
-
-        void Click(string handler, object sender = null)
-        {
-            Ui.Call(main, handler, sender, EventArgs.Empty);
-        }
+        public MainWindowTests(MainWindow window) : base(window) { }
 
         [Fact]
         public void ObjectiveButtonSelectsItAndTheWindowsShowItsValues()

@@ -11,31 +11,9 @@ namespace PureFocus850.Tests
     /// passes and the stand-in.
     /// </summary>
     [Collection("main window")]
-    public class MenuTests
+    public class MenuTests : WindowTest
     {
-        readonly MainWindow window;
-        readonly Form1 main;
-        readonly Globals gb;
-
-        public MenuTests(MainWindow window)
-        {
-            this.window = window;
-            main = window.Main;
-            gb = main.GB;
-            window.Reset();
-        }
-
-        void Click(string handler)
-        {
-            Ui.Call(main, handler);
-        }
-
-        static string Folder()
-        {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(path);
-            return path;
-        }
+        public MenuTests(MainWindow window) : base(window) { }
 
         [Fact]
         public void OffsetsStoreAndRecallLensPositions()

@@ -10,19 +10,9 @@ namespace PureFocus850.Tests
     /// markers, LIST parsing, the Z-scan's steps, how searches end, and the import's rules.
     /// </summary>
     [Collection("main window")]
-    public class RuleTests
+    public class RuleTests : WindowTest
     {
-        readonly MainWindow window;
-        readonly Form1 main;
-        readonly Globals gb;
-
-        public RuleTests(MainWindow window)
-        {
-            this.window = window;
-            main = window.Main;
-            gb = main.GB;
-            window.Reset();
-        }
+        public RuleTests(MainWindow window) : base(window) { }
 
         [Fact]
         public void LineReaderJoinsTheChunksSubtractsTheBackgroundAndCountsMismatches()
@@ -110,8 +100,7 @@ namespace PureFocus850.Tests
 
         void Scan(int start, int end, int step, params string[] files)
         {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
+            string folder = Folder();
             gb.scanDatafolderPath = folder;
             gb.scanDataWriter = new StreamWriter(Path.Combine(folder, "Scan.txt"));
             gb.zScanStart = start;
@@ -200,8 +189,7 @@ namespace PureFocus850.Tests
         [Fact]
         public void ImportTakesOnlyFilesStartingWithAnObjLineAndStopsAtEnd()
         {
-            gb.folderPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(gb.folderPath);
+            gb.folderPath = Folder();
             string name = "a long objective name that runs past the limit";
             File.WriteAllLines(Path.Combine(gb.folderPath, "OBJ3 " + name + ".txt"), new[] { "OBJ,3", "KP,33", "END", "KD,9" });
             File.WriteAllLines(Path.Combine(gb.folderPath, "notes.txt"), new[] { "KP,77", "END" });

@@ -6,17 +6,9 @@ namespace PureFocus850.Tests
     /// The program's start against the controller stand-in, and the poll that follows.
     /// </summary>
     [Collection("main window")]
-    public class StartTests
+    public class StartTests : WindowTest
     {
-        readonly MainWindow window;
-        readonly Globals gb;
-
-        public StartTests(MainWindow window)
-        {
-            this.window = window;
-            gb = window.Main.GB;
-            window.Reset();
-        }
+        public StartTests(MainWindow window) : base(window) { }
 
         [Fact]
         public void StartLoadsTheControllersGlobalSettings()

@@ -12,19 +12,9 @@ namespace PureFocus850.Tests
     /// worker's passes and the stand-in.
     /// </summary>
     [Collection("main window")]
-    public class WindowTests
+    public class WindowTests : WindowTest
     {
-        readonly MainWindow window;
-        readonly Form1 main;
-        readonly Globals gb;
-
-        public WindowTests(MainWindow window)
-        {
-            this.window = window;
-            main = window.Main;
-            gb = main.GB;
-            window.Reset();
-        }
+        public WindowTests(MainWindow window) : base(window) { }
 
         static bool Refused(Control box, string text, object form, string handler)
         {
@@ -55,8 +45,7 @@ namespace PureFocus850.Tests
             Ui.Call(main.mySetup, "pictureBox1_MouseMove", graph, new MouseEventArgs(MouseButtons.None, 0, 0, 10, 0));
             Assert.Equal("(1," + gb.myData[0] + ") ", Ui.Field<Label>(main.mySetup, "lblXposition").Text);
 
-            gb.folderPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(gb.folderPath);
+            gb.folderPath = Folder();
             var answers = Ui.Answer("OK");
             Ui.Call(main.mySetup, "btnSaveLast_Click");
             answers.Join();
@@ -231,8 +220,7 @@ namespace PureFocus850.Tests
             window.WaitZ();
             Assert.Equal(1900, gb.Zposition);
 
-            gb.scanDatafolderPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(gb.scanDatafolderPath);
+            gb.scanDatafolderPath = Folder();
             gb.myAppState = Globals.AppState.ABCD;
             var answers = Ui.Answer("OK");
             Ui.Call(main.myScan, "btnScan_Click");
