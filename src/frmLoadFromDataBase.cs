@@ -27,17 +27,19 @@ namespace PureFocus850
         private void frmLoadFromDataBase_Load(object sender, EventArgs e)
         {
             string path = Path.Combine(".\\Parameters\\", _GB.modeFolderPath);
+            var names = new System.Collections.Generic.List<string>();
+            foreach (string folder in new string[] { path, Path.Combine(path, "custom") })
+            {
+                if (!Directory.Exists(folder)) continue;
+                foreach (string file in Directory.GetFiles(folder, "*.txt"))
+                {
+                    string name = Path.GetFileNameWithoutExtension(file);
+                    if (!names.Contains(name)) names.Add(name);
+                }
+            }
             for (int i = 1; i < 7; i++)
             {
-                foreach (string folder in new string[] { path, Path.Combine(path, "custom") })
-                {
-                    if (!Directory.Exists(folder)) continue;
-                    foreach (string file in Directory.GetFiles(folder, "*.txt"))
-                    {
-                        string name = Path.GetFileNameWithoutExtension(file);
-                        if (!objs[i].Items.Contains(name)) objs[i].Items.Add(name);
-                    }
-                }
+                objs[i].Items.AddRange(names.ToArray());
                 objs[i].SelectedItem = _GB.objConfigNames[i];
             }
         }

@@ -51,7 +51,7 @@ class Controller
     static void Main()
     {
         Reset();
-        Stream input = Console.OpenStandardInput(), output = Console.OpenStandardOutput();
+        Stream input = Console.OpenStandardInput(), stdout = Console.OpenStandardOutput();
         var cmd = new StringBuilder();
         int b;
         while ((b = input.ReadByte()) >= 0)
@@ -61,8 +61,8 @@ class Controller
             Advance();
             byte[] reply = Encoding.ASCII.GetBytes(string.Join("\r", Answer(cmd.ToString())) + "\r");
             cmd.Clear();
-            output.Write(reply, 0, reply.Length);
-            output.Flush();
+            stdout.Write(reply, 0, reply.Length);
+            stdout.Flush();
         }
     }
 
