@@ -261,6 +261,8 @@ namespace PureFocus850.Tests
             Assert.Equal(1, gb.errorDirectionDuringFastSearch);
             window.PassUntil(() => gb.myAppState == Globals.AppState.ABCD);
             Assert.Equal("1", window.Ask("SERVO"));
+            // The capture overshoots by what Z travels in one pass; the lock then pulls it in.
+            window.PassUntil(() => gb.inFocus == 1);
             Assert.InRange(gb.Zposition, 1990, 2030);
         }
 
