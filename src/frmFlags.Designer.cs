@@ -158,6 +158,7 @@ namespace PureFocus850
             // 
             this.rbUp.AutoSize = true;
             this.rbUp.Location = new System.Drawing.Point(20, 277);
+            this.rbUp.Size = new System.Drawing.Size(45, 21);
             this.rbUp.TabIndex = 8;
             this.rbUp.Text = "Up";
             this.rbUp.UseVisualStyleBackColor = true;
@@ -167,6 +168,7 @@ namespace PureFocus850
             // 
             this.rbDown.AutoSize = true;
             this.rbDown.Location = new System.Drawing.Point(110, 277);
+            this.rbDown.Size = new System.Drawing.Size(64, 21);
             this.rbDown.TabIndex = 9;
             this.rbDown.Text = "Down";
             this.rbDown.UseVisualStyleBackColor = true;
