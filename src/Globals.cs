@@ -366,16 +366,17 @@ namespace PureFocus850
 
         /// <summary>
         /// No folder is chosen here, but the same two prompts, in the same order, can stop the
-        /// load.
+        /// load; then it returns false.
         /// </summary>
-        public void loadParametersFromDataBase()
+        public bool loadParametersFromDataBase()
         {
             if (!askAboutDefaultPinHoleCenter())
-                return;
+                return false;
             if (!askAboutDefaultBackground())
-                return;
+                return false;
             myLastAppState = myAppState;
             myAppState = AppState.LOADFROMDATABASE;
+            return true;
         }
 
         /// <summary>

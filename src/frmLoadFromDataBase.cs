@@ -46,6 +46,7 @@ namespace PureFocus850
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            string[] before = (string[])_GB.objConfigNames.Clone();
             for (int i = 1; i < 7; i++)
             {
                 // A current name that is not in the library shows no choice: it stays as it is.
@@ -53,7 +54,8 @@ namespace PureFocus850
                 _GB.objConfigNameUpdate[i] = name.Length > 0 && !name.Equals(_GB.objConfigNames[i]);
                 if (_GB.objConfigNameUpdate[i]) _GB.objConfigNames[i] = name;
             }
-            _GB.loadParametersFromDataBase();
+            // A declined question loads nothing, so the names stay as they were.
+            if (!_GB.loadParametersFromDataBase()) before.CopyTo(_GB.objConfigNames, 0);
             Close();
         }
 

@@ -96,6 +96,12 @@ namespace PureFocus850.Tests
                 Ui.Call(frm, "frmLoadFromDataBase_Load");
                 Assert.Contains("oil 60x", frm.cboObj3.Items.Cast<object>());
                 frm.cboObj3.SelectedItem = "oil 60x";
+                // No calibrated pinhole centre: declining loads nothing and keeps the names.
+                var declined = Ui.Answer("No");
+                Ui.Call(frm, "btnOK_Click");
+                declined.Join();
+                Assert.Equal("-default-", gb.objConfigNames[3]);
+                Assert.NotEqual(Globals.AppState.LOADFROMDATABASE, gb.myAppState);
                 // No calibrated pinhole centre, nor background: continue both times.
                 var answers = Ui.Answer("Yes", "Yes");
                 Ui.Call(frm, "btnOK_Click");
