@@ -108,7 +108,8 @@ class Controller
     static bool Focus { get { return Sample && Math.Abs(Error) < O("FOCUSR") && C >= O("FOCUSL") && C <= O("FOCUSH"); } }
     static bool InLimit { get { return G("SERVO") == 1 && O("SERVOLIMIT") == 1 && z < lockZ + O("SERVOLIMIT", 1) && z > lockZ - O("SERVOLIMIT", 2); } }
 
-    // Runs the motion from the last command up to now, in steps of at most 2 ms.
+    // Runs the motion from the last command up to now, in steps of at most 2 ms. Once nothing
+    // moves and the servo is off, a step changes nothing, so the rest of the gap is skipped.
     static void Advance()
     {
         double end = clock.Elapsed.TotalSeconds;
@@ -143,6 +144,7 @@ class Controller
                 if (lens == lensTarget.Value) lensTarget = null;
             }
             Sense();
+            if (G("SERVO") == 0 && !ZMoving && !LensMoving) now = end;
         }
     }
 
@@ -153,8 +155,9 @@ class Controller
         int centre = (int)O("PINHOLE") - 1, width = (int)O("PINHOLE", 1);
         double spot = centre - d / 4;
         double[] back = Nums(Get("BACKGROUND"));
+        double laser = O("LASER");
         for (int i = 0; i < NPOINTS; i++)
-            line[i] = (int)Math.Min(4095, DARK + O("LASER") * Math.Exp(-(i - spot) * (i - spot) / (2 * SPOT_WIDTH * SPOT_WIDTH)));
+            line[i] = (int)Math.Min(4095, DARK + laser * Math.Exp(-(i - spot) * (i - spot) / (2 * SPOT_WIDTH * SPOT_WIDTH)));
         Func<int, int, double, double> sum = (from, to, bg) =>
         {
             double s = 0;
