@@ -543,7 +543,8 @@ namespace PureFocus850
 						break;
 
 					case Globals.AppState.ENDSEARCH:
-						if (GB.ZsearchEnd == GB.Zposition) {
+						// The sweep is done once Z is idle again, back at the original Z.
+						if (myComms.txrx("$", false).Equals("0")) {
 							myComms.txrx("SMZ," + Convert.ToString(GB.InitialSpeed) + ",U", false);
 							GB.myAppState = Globals.AppState.ENTER_ABCD_MODE;
 						} else {
@@ -732,7 +733,11 @@ namespace PureFocus850
                         }
                     }
                 }
-                else return;
+                else
+                {
+                    GB.myAppState = GB.myLastAppState;
+                    return;
+                }
 
                 DirectoryInfo dir = new DirectoryInfo(".\\Parameters\\" + GB.modeFolderPath);
                 FileInfo[] paramFiles = dir.GetFiles("*.txt");
@@ -877,6 +882,7 @@ namespace PureFocus850
                 catch (Exception e)
                 {
                     MessageBox.Show(e.Message);
+                    GB.myAppState = GB.myLastAppState;
                     return;
                 }
             }
@@ -1071,6 +1077,7 @@ namespace PureFocus850
             catch (Exception e1)
             {
                 MessageBox.Show(e1.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                exitApp = true;
                 Close();
                 return;
             }

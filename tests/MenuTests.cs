@@ -169,6 +169,12 @@ namespace PureFocus850.Tests
                 File.ReadAllLines(Path.Combine(gb.folderPath, "SYSTEM.txt")));
             window.Pass(2);
             Assert.Equal(1, gb.currentObj);
+
+            // The folder gone by the worker's turn: nothing is written and the export ends.
+            gb.folderPath = Path.Combine(gb.folderPath, "gone");
+            gb.myAppState = Globals.AppState.SAVETOFILE;
+            window.Pass();
+            Assert.Equal(Globals.AppState.ABCD, gb.myAppState);
         }
 
         [Fact]

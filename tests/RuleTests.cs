@@ -121,14 +121,15 @@ namespace PureFocus850.Tests
         }
 
         [Fact]
-        public void SearchWithoutASampleEndsAtTheSweepsEndUnlocked()
+        public void SearchWithoutASampleEndsBackAtItsStartUnlocked()
         {
             window.Pass();
             gb.SearchPkPk = 400;
             gb.SearchSpeed = 500;
             gb.myAppState = Globals.AppState.STARTSEARCH;
             window.PassUntil(() => gb.myAppState == Globals.AppState.ABCD);
-            Assert.Equal(200, gb.Zposition);
+            Assert.Equal(0, gb.Zposition);
+            Assert.Equal("0", window.Ask("$"));
             Assert.Equal("0", window.Ask("SERVO"));
             Assert.Equal("100", window.Ask("SMZ,U"));
         }
@@ -205,6 +206,14 @@ namespace PureFocus850.Tests
             window.Ask("OBJ,3");
             Assert.Equal("33", window.Ask("KP"));
             Assert.Equal("0", window.Ask("KD"));
+
+            // A file cut short of its END line: the error is shown once and the import ends.
+            File.WriteAllLines(Path.Combine(gb.folderPath, "OBJ4 cut short.txt"), new[] { "OBJ,4", "KP,44" });
+            gb.myAppState = Globals.AppState.LOADFROMFILE;
+            answers = Ui.Answer("OK");
+            window.Pass();
+            answers.Join();
+            Assert.Equal(Globals.AppState.ABCD, gb.myAppState);
         }
     }
 }

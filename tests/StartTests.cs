@@ -1,3 +1,9 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace PureFocus850.Tests
@@ -17,6 +23,34 @@ namespace PureFocus850.Tests
             // CONFIG, ZD, SERVODIR, UPR, IFP, SERVOLIMIT and DATE's second line.
             Assert.Equal("S,S|1|1|100|1|0,100,100|stand-in, version 110", window.Started);
             Assert.Equal("0", window.Ask("KBDLOCK"));
+        }
+
+        [Fact]
+        public void StartClosesTheWindowWhenTheControllerFailsWhileItsSettingsLoad()
+        {
+            string folder = Folder(), cwd = Environment.CurrentDirectory;
+            // A controller that passes the port check and the version, then answers "E" to all else.
+            File.WriteAllText(Path.Combine(folder, "device.sh"), "while IFS= read -r -d $'\\r' c; do case $c in " +
+                "CONTROL) printf 'LF_CU\\r';; VER) printf '110\\r';; *) printf 'E\\r';; esac; done");
+            var device = Process.Start(new ProcessStartInfo("socat", "PTY,link=COM9,raw,echo=0 \"EXEC:bash device.sh\"") { UseShellExecute = false, WorkingDirectory = folder });
+            while (!File.Exists(Path.Combine(folder, "COM9"))) Thread.Sleep(50);
+            Environment.CurrentDirectory = folder;
+            try
+            {
+                var form = new Form1();
+                var answers = Ui.Answer("OK");
+                form.Show();
+                answers.Join();
+                Application.DoEvents();
+                Assert.Equal("Input string was not in a correct format.", Ui.Seen.Last());
+                Assert.False(form.Visible);
+                form.myComms.close();
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                device.Kill();
+            }
         }
 
         [Fact]
