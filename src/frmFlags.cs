@@ -59,6 +59,7 @@ namespace PureFocus850
 
         private void frmFlags_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Visible = false;
             e.Cancel = true;
         }

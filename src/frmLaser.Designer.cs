@@ -449,6 +449,7 @@ namespace PureFocus850
 		}
 		private void frmLaser_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
+			if (e.CloseReason != System.Windows.Forms.CloseReason.UserClosing) return;
 			this.Visible = false;
 			e.Cancel = true;
 		}

@@ -39,6 +39,7 @@ namespace PureFocus850
 
         private void frmPAD_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Visible = false;
             e.Cancel = true;
         }

@@ -75,6 +75,7 @@ namespace PureFocus850
         /// </summary>
         private void frmPID_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Visible = false;
             e.Cancel = true;
         }

@@ -66,6 +66,7 @@ namespace PureFocus850
         /// </summary>
         private void frmPinhole_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Visible = false;
             e.Cancel = true;
         }

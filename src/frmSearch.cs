@@ -46,11 +46,13 @@ namespace PureFocus850
         }
 
         /// <summary>
-        /// Closing only hides the form, so the same instance can be shown again. Load fires only
-        /// once, so reopening keeps the typed values rather than re-reading them from Globals.
+        /// A user's close only hides the form, so the same instance can be shown again. Load
+        /// fires only once, so reopening keeps the typed values rather than re-reading them from
+        /// Globals.
         /// </summary>
         private void frmSearch_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Visible = false;
             e.Cancel = true;
         }

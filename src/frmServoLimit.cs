@@ -41,6 +41,7 @@ namespace PureFocus850
 
         private void frmServoLimit_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Visible = false;
             e.Cancel = true;
         }

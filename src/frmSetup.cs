@@ -158,13 +158,14 @@ namespace PureFocus850
 
         private void frmSetup_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             if (_GB.myAppState != Globals.AppState.DOSCAN)
             {
                 _GB.myAppState = Globals.AppState.ENTER_ABCD_MODE;
                 this.Visible = false;
             }
-            // The close is always cancelled; the form is only hidden and is reused. During DOSCAN
-            // it stays visible.
+            // A user's close is always cancelled; the form is only hidden and is reused. During
+            // DOSCAN it stays visible.
             e.Cancel = true;
         }
 

@@ -45,6 +45,7 @@ namespace PureFocus850
 
         private void frmSpeed_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Visible = false;
             e.Cancel = true;
         }

@@ -29,6 +29,7 @@ namespace PureFocus850
 
         private void frmTiming_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             // Hiding and cancelling keeps this instance alive so it can be shown again; its values
             // reload on VisibleChanged.
             Visible = false;

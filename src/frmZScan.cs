@@ -35,6 +35,7 @@ namespace PureFocus850
         /// </summary>
         private void frmZScan_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
 
             // need to ensure that it doesnt dispose the form
             Visible = false;

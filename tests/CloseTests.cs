@@ -33,5 +33,22 @@ namespace PureFocus850.Tests
             Assert.True(Ui.Field<bool>(main, "exitApp"));
             System.IO.File.WriteAllText("/tmp/closed.txt", main.IsDisposed + " " + main.IsHandleCreated);
         }
+
+        [Fact]
+        public void SubWindowsHideOnTheUsersCloseAndLetAShutdownThrough()
+        {
+            Form1 main = window.Main;
+            foreach (Form form in new Form[] { main.mySetup, main.myPID, main.myPinhole, main.myServoLimit, main.myLaser,
+                main.myFlags, main.mySearch, main.myScan, main.mySpeed, main.myTiming, main.myPAD })
+            {
+                string handler = form.GetType().Name + "_FormClosing";
+                var shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+                Ui.Call(form, handler, form, shutdown);
+                Assert.False(shutdown.Cancel, handler);
+                var user = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                Ui.Call(form, handler, form, user);
+                Assert.True(user.Cancel, handler);
+            }
+        }
     }
 }
