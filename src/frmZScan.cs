@@ -136,8 +136,8 @@ namespace PureFocus850
                 if (result == DialogResult.OK && !string.IsNullOrWhiteSpace(fbd.SelectedPath))
                 {
                     string fileName = DateTime.Now.ToString("MM-dd-HH-mm-ss");
-                    // Passing false overwrites any existing Scan.txt in the chosen folder.
-                    _GB.scanDataWriter = new StreamWriter(System.IO.Path.Combine(fbd.SelectedPath, "Scan.txt"), false);
+                    // Named after the scan's start, so a later scan in the same folder keeps this one.
+                    _GB.scanDataWriter = new StreamWriter(System.IO.Path.Combine(fbd.SelectedPath, "Scan " + fileName + ".txt"), false);
                     // write the header text to the new file
                     string myLine = String.Format("{0,-16}{1,-12}{2,-12}{3,-12}{4,-12}{5,-12}{6,-12}{7,-12}\n", "Zpos", "A",
                     "B", "A-B", "A+B", "ERROR", "C", "D");

@@ -226,9 +226,11 @@ namespace PureFocus850.Tests
             Ui.Call(main.myScan, "btnScan_Click");
             answers.Join();
             window.PassUntil(() => gb.myAppState == Globals.AppState.ABCD);
-            Assert.Equal(new[] { "1900.txt", "2000.txt", "2100.txt", "Scan.txt" },
+            // The scan's file is named after its start, so a later scan into this folder keeps it.
+            string scan = Directory.GetFiles(gb.scanDatafolderPath, "Scan *.txt").Single();
+            Assert.Equal(new[] { "1900.txt", "2000.txt", "2100.txt", Path.GetFileName(scan) },
                 Directory.GetFiles(gb.scanDatafolderPath).Select(Path.GetFileName).OrderBy(f => f));
-            string[] rows = File.ReadAllLines(Path.Combine(gb.scanDatafolderPath, "Scan.txt"));
+            string[] rows = File.ReadAllLines(scan);
             Assert.Equal(2 + 3, rows.Length);   // header and its blank line, a row per position
             Assert.StartsWith("2000", rows[3]);
             Assert.Equal(gb.laserPower + 30, int.Parse(File.ReadAllLines(Path.Combine(gb.scanDatafolderPath, "2000.txt"))[749]));
