@@ -93,9 +93,9 @@ namespace PureFocus850
 			// pinL 649, pinH 849. Those entries are set to 4095, the top of the 12-bit sample
 			// range. Only pinL is clamped at 0.
 			GB.pinC = GB.pinHoleCentre - 1;
-			GB.pinholeC[GB.pinC] = 4095;
 			GB.pinholeC[GB.pinL] = 0;
 			GB.pinholeC[GB.pinH] = 0;
+			GB.pinholeC[GB.pinC] = 4095;
 			GB.pinL = GB.pinC - GB.pinHoleWidth;
 			if (GB.pinL < 0) GB.pinL = 0;
 			GB.pinH = GB.pinC + GB.pinHoleWidth;
@@ -1230,6 +1230,10 @@ namespace PureFocus850
 
         private void PollStatus_RunWorkerCompleted(System.Object sender, RunWorkerCompletedEventArgs e)
         {
+            // The worker has stopped, so the diagnostic log and scan file it writes can be closed
+            // here.
+            if (GB.logDataToFile) GB.logDataWriter.Close();
+            if (GB.scanDataWriter != null) GB.scanDataWriter.Close();
             // Setting exitApp first stops FormClosing from cancelling again.
             exitApp = true;
             Close();

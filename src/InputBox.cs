@@ -61,6 +61,7 @@ namespace PureFocus850
             DialogResult result = frm.ShowDialog();
             // value is overwritten even on Cancel, so callers must check the returned result.
             value = textBox.Text;
+            frm.Dispose();
             return result;
         }   
     }

@@ -96,7 +96,7 @@ namespace PureFocus850
 
         /// <summary>
         /// A saved default of zero means no default is set. Only the centre is replaced, and the
-        /// half-width box keeps its current text.
+        /// half-width box keeps its current text; both are then sent as Set Pinhole sends them.
         /// </summary>
         private void btnPinHoleCentreDefault_Click(object sender, EventArgs e)
         {
@@ -108,8 +108,7 @@ namespace PureFocus850
             else
             {
                 txtCentre.Text = Properties.Settings.Default.PINHOLECENTRE;
-                _GB.cmdQueue.Enqueue(new cmdAction(Cmd.GENERAL, "PINHOLE," + txtCentre.Text + "," + txtHalfWidth.Text));
-                _GB.cmdQueue.Enqueue(new cmdAction(Cmd.RELOADPINHOLE));
+                btnSetPinHole_Click(sender, e);
             }
         }
 

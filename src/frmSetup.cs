@@ -136,7 +136,7 @@ namespace PureFocus850
             GR.DrawLine(myBluepen, _GB.pinC * 2 + 1, 0, _GB.pinC * 2 + 1, MAXREADING);
             GR.DrawLine(myBluepen, _GB.pinL * 2 + 1, 0, _GB.pinL * 2 + 1, MAXREADING);
             GR.DrawLine(myBluepen, _GB.pinH * 2 + 1, 0, _GB.pinH * 2 + 1, MAXREADING);
-            for (I = 1; I < MAXSAMPLE; I++)
+            for (I = 1; I <= MAXSAMPLE; I++)
             {
                 GR.DrawLine(myRedpen, (I - 1) * 2, _GB.myData[I - 1], I * 2, _GB.myData[I]);
             }
@@ -267,6 +267,8 @@ namespace PureFocus850
                 // Maps a pixel to a sample index. Example: 1500 samples over 753 px is about 1.99
                 // per pixel, so e.X=376 gives index 749, shown as 750.
                 I = Convert.ToInt32(fromI + e.X * scale);
+                // A drag past the graph's edges shows the edge sample.
+                I = Math.Min(Math.Max(I, fromI), toI);
                 sb.Append("(" + (I + 1).ToString() + "," + _GB.myData[I].ToString() + ") ");
                 lblXposition.Text = sb.ToString();
             }

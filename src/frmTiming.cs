@@ -50,7 +50,7 @@ namespace PureFocus850
             }
             else
             {
-                if (tmp < 0 || tmp > 65553) // check range
+                if (tmp < 0 || tmp > 65535) // check range
                 {
                     e.Cancel = true;
                     sndr.Select(0, sndr.Text.Length);
