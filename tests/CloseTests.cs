@@ -31,7 +31,6 @@ namespace PureFocus850.Tests
             while (worker.IsBusy) { Application.DoEvents(); Thread.Sleep(10); }
             Application.DoEvents();
             Assert.True(Ui.Field<bool>(main, "exitApp"));
-            System.IO.File.WriteAllText("/tmp/closed.txt", main.IsDisposed + " " + main.IsHandleCreated);
         }
 
         [Fact]
