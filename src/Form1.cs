@@ -357,7 +357,7 @@ namespace PureFocus850
                 {
                     // Each frame adds its own integer mean (sum / 1500) and counts the index down.
                     // For example, a sum of 55,500 adds 37.
-                    GB.backgroundAverage += (sum / 1500);
+                    GB.backgroundAverage += (sum / Constants.NPOINTS);
                     GB.backgroundAverageIndex -= 1;
                 }
                 myComms.txrx("REFRESH",false);
@@ -1614,29 +1614,29 @@ namespace PureFocus850
 						// limits are reloaded afterwards.
 						if (GB.driveType.Equals("S") && GB.sensorType.Equals("S")) {
 							myComms.txrx("CONFIG,S,S", false);
-							myComms.txrx("EXPOSURE," + Convert.ToString(65), false);
+							myComms.txrx("EXPOSURE," + Convert.ToString(Constants.SLICE_EXPOSURE), false);
 						}
 						if (GB.driveType.Equals("S") && GB.sensorType.Equals("L")) {
 							myComms.txrx("CONFIG,S,L", false);
-							myComms.txrx("EXPOSURE," + Convert.ToString(1), false);
+							myComms.txrx("EXPOSURE," + Convert.ToString(Constants.LINE_EXPOSURE), false);
 						}
 
 						if (GB.driveType.Equals("P") && GB.sensorType.Equals("S")) {
 							myComms.txrx("CONFIG,P,S", false);
-							myComms.txrx("EXPOSURE," + Convert.ToString(65), false);
+							myComms.txrx("EXPOSURE," + Convert.ToString(Constants.SLICE_EXPOSURE), false);
 						}
 						if (GB.driveType.Equals("P") && GB.sensorType.Equals("L")) {
 							myComms.txrx("CONFIG,P,L", false);
-							myComms.txrx("EXPOSURE," + Convert.ToString(1), false);
+							myComms.txrx("EXPOSURE," + Convert.ToString(Constants.LINE_EXPOSURE), false);
 						}
 
 						if (GB.driveType.Equals("H") && GB.sensorType.Equals("S")) {
 							myComms.txrx("CONFIG,H,S", false);
-							myComms.txrx("EXPOSURE," + Convert.ToString(65), false);
+							myComms.txrx("EXPOSURE," + Convert.ToString(Constants.SLICE_EXPOSURE), false);
 						}
 						if (GB.driveType.Equals("H") && GB.sensorType.Equals("L")) {
 							myComms.txrx("CONFIG,H,L", false);
-							myComms.txrx("EXPOSURE," + Convert.ToString(1), false);
+							myComms.txrx("EXPOSURE," + Convert.ToString(Constants.LINE_EXPOSURE), false);
 						}
 						GB.cmdQueue.Enqueue(new cmdAction(Cmd.RELOADOUTLIM));
 						break;

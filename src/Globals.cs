@@ -101,9 +101,9 @@ namespace PureFocus850
         public double sampleL;
         public double sampleH;
         public int[] lensOffset = new int[6];
-        public int[] myLastData = new int[1500];
-        public int[] myData = new int[1500];
-        public int[] pinholeC = new int[1500];
+        public int[] myLastData = new int[Constants.NPOINTS];
+        public int[] myData = new int[Constants.NPOINTS];
+        public int[] pinholeC = new int[Constants.NPOINTS];
 
         public int lineSensorIntegrationTime;
         public double OutputSignal;
@@ -257,7 +257,7 @@ namespace PureFocus850
         /// </summary>
         public Globals()
         {
-            for (int a = 0; a < 1500; a++)
+            for (int a = 0; a < Constants.NPOINTS; a++)
             {
                 myData[a] = a + 1;
             }
