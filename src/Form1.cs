@@ -6,7 +6,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
-using System.Diagnostics;
 using COMMS;
 
 
@@ -311,8 +310,6 @@ namespace PureFocus850
                 // cleared so the first frame is not reduced by the old background.
                 if(GB.backgroundAverageIndex == 20) { GB.backgroundAverage = 0; GB.backgroundA= 0; }
 
-			    Stopwatch sw = new Stopwatch();
-			    sw.Start();
 			    string[] tok;
 			    int nData, varLength;
                 int test = 0;
@@ -348,10 +345,7 @@ namespace PureFocus850
                 } while (nData != 28);
                 
 
-			    int len = tok[2].Length;
 			    count++;
-                sw.Stop();
-			    long elapsedTime = sw.ElapsedMilliseconds;
                 
                 if (GB.backgroundAverageIndex > 0)
                 {
@@ -417,8 +411,7 @@ namespace PureFocus850
 			// are all refreshed before the state step, so every state acts on values from this
 			// pass.
 			try {
-				string str = "";
-				str = myComms.txrx("OBJ", false);
+				string str = myComms.txrx("OBJ", false);
 				GB.currentObj = Convert.ToInt32(str);
 				// lastObj is set only by UpdateObj on the UI thread. Setting it to 0 forces a full
 				// reload on the next poll, since objectives are numbered 1 to 6.
@@ -509,16 +502,14 @@ namespace PureFocus850
 					case Globals.AppState.LOADFROMFILE:
 						// The current keypad lock is read first, the keypad is locked during the
 						// import, and then the previous value is restored.
-						string secure = "";
-						secure = myComms.txrx("KBDLOCK", false);
+						string secure = myComms.txrx("KBDLOCK", false);
 						myComms.txrx("KBDLOCK,1", false);
 						LoadFromFile();
 						myComms.txrx("KBDLOCK," + secure, false);
 						break;
 
 					case Globals.AppState.LOADFROMDATABASE:
-						string secure2 = "";
-						secure2 = myComms.txrx("KBDLOCK", false);
+						string secure2 = myComms.txrx("KBDLOCK", false);
 						myComms.txrx("KBDLOCK,1", false);
 						LoadFromParameters();
 						myComms.txrx("KBDLOCK," + secure2, false);
@@ -569,11 +560,10 @@ namespace PureFocus850
 						break;
 
 					case Globals.AppState.ENDFASTSEARCH:
-						int dir;
 						// An error of exactly 0 counts as +1. The search stops once the sign of
 						// the error differs from the starting direction, that is, once the error
 						// has crossed zero.
-						dir = 1;
+						int dir = 1;
 						if (GB.error < 0)
 							dir = -1;
 							if (dir != GB.errorDirectionDuringFastSearch) {
@@ -639,8 +629,7 @@ namespace PureFocus850
 
 					case Globals.AppState.AUTOOFFSET_WAIT_BOTTOMLIMIT:
 						if (myComms.txrx("LENS$", false).Equals("0")) {
-							int plusSpeed;
-							plusSpeed = 25600;
+							int plusSpeed = 25600;
 							// Multiplies before dividing so integer math keeps precision: 50%
 							// gives 12800, and 1% gives 256.
 							plusSpeed = plusSpeed * Convert.ToInt32(GB.autoOffsetSearchSpeed) / 100;
@@ -857,7 +846,7 @@ namespace PureFocus850
                                     // The character at index 4 is the slot: "OBJ,3" gives 3.
                                     if (line.Contains("OBJ,"))
                                     {
-                                        objSlot = Convert.ToInt32((line)[4] - '0'); // converts '1' to integer 1
+                                        objSlot = line[4] - '0'; // converts '1' to integer 1
                                         // Substring(5) drops the "OBJn " prefix written by
                                         // SaveToFile. Names longer than 34 characters are cut to
                                         // 34.
@@ -965,7 +954,7 @@ namespace PureFocus850
             if (myComms.txrx("ZD", false).Equals("1")) GB.ZD = 1; else GB.ZD = -1;
             GB.servoSign = Convert.ToInt32(myComms.txrx("SERVODIR", false));
             GB.UPR = Convert.ToInt32(myComms.txrx("UPR", false));
-            GB.controllerVersion1 = myComms.txrx("DATE", false); ;
+            GB.controllerVersion1 = myComms.txrx("DATE", false);
             // DATE answers with two lines; the second is the one shown in About.
             GB.controllerVersion2 = myComms.rx();
             GB.inFocusPeriod = Convert.ToInt32(myComms.txrx("IFP", false));
@@ -1934,8 +1923,7 @@ namespace PureFocus850
                     dlg.SelectedPath = GB.logDatafolderPath;
                     if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK & !String.IsNullOrWhiteSpace(dlg.SelectedPath))
                     {
-                        string date ="";
-                        date = DateTime.Now.ToString("MM-dd-HH-mm-ss");
+                        string date = DateTime.Now.ToString("MM-dd-HH-mm-ss");
                         GB.logDataWriter = new System.IO.StreamWriter(Path.Combine(dlg.SelectedPath, "LOG " + date + ".txt"), false);
                         // These column widths must stay in step with the row format in
                         // AppStateMachine.

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -258,19 +257,16 @@ namespace PureFocus850
         {
             Double ndi = Convert.ToDouble(toI - fromI + 1);
             Double npi = Convert.ToDouble(pictureBox1.Width);
-            Double iMX = Convert.ToDouble(e.X);
             try
             {
                 int I;
-                StringBuilder sb = new StringBuilder();
                 double scale = ndi / npi;
                 // Maps a pixel to a sample index. Example: 1500 samples over 753 px is about 1.99
                 // per pixel, so e.X=376 gives index 749, shown as 750.
                 I = Convert.ToInt32(fromI + e.X * scale);
                 // A drag past the graph's edges shows the edge sample.
                 I = Math.Min(Math.Max(I, fromI), toI);
-                sb.Append("(" + (I + 1).ToString() + "," + _GB.myData[I].ToString() + ") ");
-                lblXposition.Text = sb.ToString();
+                lblXposition.Text = "(" + (I + 1).ToString() + "," + _GB.myData[I].ToString() + ") ";
             }
             catch (Exception ex)
             {
@@ -283,7 +279,6 @@ namespace PureFocus850
             Double ndi = Convert.ToDouble(toI - fromI + 1);
             Double xc;
             Double npi = Convert.ToDouble(pictureBox1.Width);
-            Double iMX = Convert.ToDouble(e.X);
             if (e.Button == MouseButtons.Left)
             {
                 // Zooming stops once 20 or fewer samples are shown.
@@ -292,7 +287,7 @@ namespace PureFocus850
                     // Each left click halves the visible range about the clicked sample. Example:
                     // full range with the click at xc=750 gives fromI 375 and toI 1125.
                     double scale = ndi / npi;
-                    xc = (Double)(fromI + e.X * scale);
+                    xc = fromI + e.X * scale;
                     fromI += Convert.ToInt32((xc - fromI) / 2);
                     toI -= Convert.ToInt32((toI - xc) / 2);
                     if (fromI < 0)

@@ -103,8 +103,7 @@ public class Comms
     public string rx ()
     {
 
-      string _myString="";
-      _myString = myPort.ReadLine ();
+      string _myString = myPort.ReadLine ();
       if (logComms)
         {
           myLog.WriteLine(_myString);
