@@ -277,7 +277,7 @@ namespace PureFocus850
             this.createObjectiveSetToolStripMenuItem.Name = "createObjectiveSetToolStripMenuItem";
             this.createObjectiveSetToolStripMenuItem.Size = new System.Drawing.Size(167, 22);
             this.createObjectiveSetToolStripMenuItem.Text = "Edit Objective Set";
-            this.createObjectiveSetToolStripMenuItem.Click += new System.EventHandler(this.crCreateObjectiveSetToolStripMenuItem_Click);
+            this.createObjectiveSetToolStripMenuItem.Click += new System.EventHandler(this.createObjectiveSetToolStripMenuItem_Click);
             // 
             // saveToFlashToolStripMenuItem
             // 
@@ -381,7 +381,7 @@ namespace PureFocus850
             this.zDInvertedToolStripMenuItem.Name = "zDInvertedToolStripMenuItem";
             this.zDInvertedToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
             this.zDInvertedToolStripMenuItem.Text = "Focus Direction  Inverted";
-            this.zDInvertedToolStripMenuItem.Click += new System.EventHandler(this.zDNormalToolStripMenuItem_Click);
+            this.zDInvertedToolStripMenuItem.Click += new System.EventHandler(this.zDInvertedToolStripMenuItem_Click);
             // 
             // pulseAnDirectionToolStripMenuItem
             // 

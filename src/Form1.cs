@@ -1901,7 +1901,7 @@ namespace PureFocus850
             GB.cmdQueue.Enqueue(new cmdAction(Cmd.GENERAL, "LENS,1"));
         }
 
-        private void crCreateObjectiveSetToolStripMenuItem_Click(object sender, EventArgs e)
+        private void createObjectiveSetToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmLoadFromDataBase frm = new frmLoadFromDataBase(GB);
             frm.ShowDialog();
@@ -2014,7 +2014,7 @@ namespace PureFocus850
             }
         }
 
-        private void zDNormalToolStripMenuItem_Click(object sender, EventArgs e)
+        private void zDInvertedToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // In piezo mode Z is sent to 0 first, queued before the direction change.
             if (piezoToolStripMenuItem.Checked) GB.cmdQueue.Enqueue(new cmdAction(Cmd.GENERAL, "V,0"));

@@ -534,7 +534,7 @@ namespace PureFocus850
 			if (_GB.laserPower < 0)
 				_GB.laserPower = 0;
 
-			xthread.ICA<System.Windows.Forms.TextBox>(txtLaserPower, (txt) => 
+			xthread.InvokeControlAction<System.Windows.Forms.TextBox>(txtLaserPower, (txt) => 
 			{
 				txt.Text = _GB.laserPower.ToString();
 			});

@@ -57,7 +57,7 @@ namespace PureFocus850
             e.Cancel = true;
         }
 
-        private void vakidateInt(object sender, CancelEventArgs e)
+        private void validateInt(object sender, CancelEventArgs e)
         {
         }
         private void btnSearchAndLock_Click(object sender, EventArgs e)

@@ -10,11 +10,11 @@ namespace PureFocus850
         /// Off the UI thread, this calls itself again through Invoke, which blocks until the action
         /// has run.
         /// </summary>
-        public static void ICA<t>(t cont, Action<t> action)
+        public static void InvokeControlAction<t>(t cont, Action<t> action)
             where t : Control
         {
             if (cont.InvokeRequired)
-                cont.Invoke(new Action<t, Action<t>>(ICA), new object[] { cont, action });
+                cont.Invoke(new Action<t, Action<t>>(InvokeControlAction), new object[] { cont, action });
             else
                 action(cont);
         }

@@ -105,11 +105,11 @@ namespace PureFocus850.Tests
             Assert.Equal("250", window.Ask("UPR"));
             Assert.Equal(250, gb.UPR);
 
-            Click("zDNormalToolStripMenuItem_Click");
+            Click("zDInvertedToolStripMenuItem_Click");
             window.Pass(2);
             Assert.Equal("-1", window.Ask("ZD"));
             Assert.True(Ui.Field<ToolStripMenuItem>(main, "zDInvertedToolStripMenuItem").Checked);
-            Click("zDNormalToolStripMenuItem_Click");
+            Click("zDInvertedToolStripMenuItem_Click");
             window.Pass(2);
             Assert.Equal("1", window.Ask("ZD"));
         }
